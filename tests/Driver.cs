@@ -1,0 +1,142 @@
+// The child side of a game test: runs the real game (Main) in this process, driven through SDL's virtual
+// controller by commands read from standard input, one a line; each answer is a line starting with "=".
+using System.Diagnostics;
+using System.Reflection;
+using System.Runtime.InteropServices;
+using Microsoft.Xna.Framework;
+using Microsoft.Xna.Framework.Content;
+using Microsoft.Xna.Framework.GamerServices;
+using GameMain = Block_Jump__XBOX_360_.Main;
+
+public static class DriverProgram
+{
+    public static int Main(string[] args)
+    {
+        using (GameMain game = new GameMain())
+        {
+            game.Content = new OverlayContent(game.Services);
+            game.Components.Add(new Driver(game));
+            game.IsFixedTimeStep = true;
+            game.TargetElapsedTime = new TimeSpan(166667);
+            game.MaxElapsedTime = new TimeSpan(166668);
+            game.Run();
+        }
+        return 0;
+    }
+}
+
+// Loads a test level (tests/Content) in place of a game asset, for this run only.
+class OverlayContent : ContentManager
+{
+    public readonly Dictionary<string, string> Overlays = new Dictionary<string, string>();
+
+    public OverlayContent(IServiceProvider services) : base(services, "Content") { }
+
+    protected override Stream OpenStream(string assetName)
+    {
+        string overlay;
+        return base.OpenStream(Overlays.TryGetValue(assetName, out overlay) ? overlay : assetName);
+    }
+}
+
+unsafe class Driver : GameComponent
+{
+    readonly GameMain game;
+    IntPtr joystick;
+    int waitFrames = -1;
+
+    public Driver(GameMain game) : base(game) { this.game = game; }
+
+    static IntPtr Sdl(string name)
+    {
+        IntPtr library = (IntPtr)typeof(Game).Assembly.GetType("Sdl").GetField("NativeLibrary", BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic).GetValue(null);
+        return NativeLibrary.GetExport(library, name);
+    }
+
+    public override void Update(GameTime gameTime)
+    {
+        if (joystick == IntPtr.Zero)
+        {
+            int device = ((delegate* unmanaged<int, int, int, int, int>)Sdl("SDL_JoystickAttachVirtual"))(1, 6, 15, 0);
+            joystick = ((delegate* unmanaged<int, IntPtr>)Sdl("SDL_JoystickOpen"))(device);
+            Axis(4, -32768);
+            Axis(5, -32768);
+        }
+        if (waitFrames > 0)
+        {
+            if (--waitFrames > 0) return;
+            Reply("ok");
+            waitFrames = -1;
+        }
+        while (waitFrames < 0)
+        {
+            string[] command = (Console.ReadLine() ?? "quit").Split(' ', 2);
+            string argument = command.Length > 1 ? command[1] : "";
+            switch (command[0])
+            {
+                case "button": Button(int.Parse(argument.Split(' ')[0]), argument.Split(' ')[1] == "1"); Reply("ok"); break;
+                case "axis": Axis(int.Parse(argument.Split(' ')[0]), short.Parse(argument.Split(' ')[1])); Reply("ok"); break;
+                case "wait": waitFrames = int.Parse(argument); break;
+                case "get": Reply(Format(Read(argument))); break;
+                case "pixel": Reply(Pixel(argument)); break;
+                case "full": Guide.SimulateTrialMode = false; Reply("ok"); break;
+                case "signout": Gamer.SignedInGamers.SignOut((PlayerIndex)int.Parse(argument)); Reply("ok"); break;
+                case "overlay": ((OverlayContent)game.Content).Overlays[argument.Split('=')[0]] = argument.Split('=')[1]; Reply("ok"); break;
+                case "quit": game.Exit(); return;
+                default: Reply("unknown " + command[0]); break;
+            }
+        }
+    }
+
+    void Button(int button, bool pressed)
+    {
+        ((delegate* unmanaged<IntPtr, int, byte, int>)Sdl("SDL_JoystickSetVirtualButton"))(joystick, button, pressed ? (byte)1 : (byte)0);
+    }
+
+    void Axis(int axis, short value)
+    {
+        ((delegate* unmanaged<IntPtr, int, short, int>)Sdl("SDL_JoystickSetVirtualAxis"))(joystick, axis, value);
+    }
+
+    // A field or property of Main, or of what it holds: "player.PlayerHatPosition".
+    object Read(string path)
+    {
+        object value = game;
+        foreach (string name in path.Split('.'))
+        {
+            const BindingFlags flags = BindingFlags.Instance | BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic;
+            Type type = value.GetType();
+            FieldInfo field = type.GetField(name, flags);
+            value = field != null ? field.GetValue(value) : type.GetProperty(name, flags).GetValue(value);
+            if (value == null) return null;
+        }
+        return value;
+    }
+
+    static string Format(object value)
+    {
+        if (value is System.Collections.IEnumerable list && !(value is string))
+            return string.Join(",", list.Cast<object>());
+        if (value is Vector2 v) return v.X + "," + v.Y;
+        return value?.ToString() ?? "null";
+    }
+
+    // The colour of a pixel of the window as the X server shows it: "r,g,b".
+    static string Pixel(string at)
+    {
+        string[] xy = at.Split(' ');
+        ProcessStartInfo start = new ProcessStartInfo("import", $"-window root -crop 1x1+{xy[0]}+{xy[1]} -depth 8 rgb:-") { RedirectStandardOutput = true };
+        using Process import = Process.Start(start);
+        MemoryStream rgb = new MemoryStream();
+        import.StandardOutput.BaseStream.CopyTo(rgb);
+        import.WaitForExit();
+        byte[] bytes = rgb.ToArray();
+        return bytes[0] + "," + bytes[1] + "," + bytes[2];
+    }
+
+    static void Reply(string text)
+    {
+        Console.WriteLine("=" + text);
+        Console.Out.Flush();
+    }
+}
