@@ -78,7 +78,7 @@ unsafe class Driver : GameComponent
                 case "axis": Axis(int.Parse(argument.Split(' ')[0]), short.Parse(argument.Split(' ')[1])); Reply("ok"); break;
                 case "wait": waitFrames = int.Parse(argument); break;
                 case "get": Reply(Format(Read(argument))); break;
-                case "pixel": Reply(Pixel(argument)); break;
+                case "pixels": Reply(Pixels(argument)); break;
                 case "full": Guide.SimulateTrialMode = false; Reply("ok"); break;
                 case "signout": Gamer.SignedInGamers.SignOut((PlayerIndex)int.Parse(argument)); Reply("ok"); break;
                 case "overlay": ((OverlayContent)game.Content).Overlays[argument.Split('=')[0]] = argument.Split('=')[1]; Reply("ok"); break;
@@ -98,13 +98,18 @@ unsafe class Driver : GameComponent
         ((delegate* unmanaged<IntPtr, int, short, int>)Sdl("SDL_JoystickSetVirtualAxis"))(joystick, axis, value);
     }
 
-    // A field or property of Main, or of what it holds: "player.PlayerHatPosition".
+    // A field or property of Main, or of what it holds, or an item of a list: "drawingBlocks.0.DrawingBlockPosition".
     object Read(string path)
     {
         object value = game;
         foreach (string name in path.Split('.'))
         {
             const BindingFlags flags = BindingFlags.Instance | BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic;
+            if (char.IsDigit(name[0]))
+            {
+                value = ((System.Collections.IList)value)[int.Parse(name)];
+                continue;
+            }
             Type type = value.GetType();
             FieldInfo field = type.GetField(name, flags);
             value = field != null ? field.GetValue(value) : type.GetProperty(name, flags).GetValue(value);
@@ -121,17 +126,16 @@ unsafe class Driver : GameComponent
         return value?.ToString() ?? "null";
     }
 
-    // The colour of a pixel of the window as the X server shows it: "r,g,b".
-    static string Pixel(string at)
+    // The colours of a part of the window as the X server shows it: "r,g,b;r,g,b" (each colour once).
+    static string Pixels(string area)
     {
-        string[] xy = at.Split(' ');
-        ProcessStartInfo start = new ProcessStartInfo("import", $"-window root -crop 1x1+{xy[0]}+{xy[1]} -depth 8 rgb:-") { RedirectStandardOutput = true };
+        string[] a = area.Split(' ');
+        ProcessStartInfo start = new ProcessStartInfo("import", $"-window root -crop {a[2]}x{a[3]}+{a[0]}+{a[1]} -depth 8 rgb:-") { RedirectStandardOutput = true };
         using Process import = Process.Start(start);
         MemoryStream rgb = new MemoryStream();
         import.StandardOutput.BaseStream.CopyTo(rgb);
         import.WaitForExit();
-        byte[] bytes = rgb.ToArray();
-        return bytes[0] + "," + bytes[1] + "," + bytes[2];
+        return string.Join(";", rgb.ToArray().Chunk(3).Select(c => c[0] + "," + c[1] + "," + c[2]).Distinct());
     }
 
     static void Reply(string text)

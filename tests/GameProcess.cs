@@ -32,8 +32,15 @@ public sealed class GameProcess : IDisposable
     // Sends one command and returns its answer; null once the game has ended.
     public string Send(string command)
     {
-        process.StandardInput.WriteLine(command);
-        process.StandardInput.Flush();
+        try
+        {
+            process.StandardInput.WriteLine(command);
+            process.StandardInput.Flush();
+        }
+        catch (IOException)
+        {
+            return null;
+        }
         Task<string> line;
         while ((line = process.StandardOutput.ReadLineAsync()).Wait(TimeSpan.FromSeconds(120)) && line.Result != null)
         {
@@ -83,7 +90,7 @@ public sealed class GameProcess : IDisposable
 
     public int[] Ints(string path) { return Get(path).Split(',').Select(int.Parse).ToArray(); }
 
-    public string Pixel(int x, int y) { return Send("pixel " + x + " " + y); }
+    public string[] Colours(int x, int y, int width = 1, int height = 1) { return Send($"pixels {x} {y} {width} {height}").Split(';'); }
 
     public void Overlay(string asset, string testAsset) { Send("overlay " + asset + "=TestLevels/" + testAsset); }
 
@@ -93,6 +100,15 @@ public sealed class GameProcess : IDisposable
         Wait(3);
         Press(Pad.Start);
         Wait(4);
+    }
+
+    // Main menu: A held until the level (or screen) chosen opens.
+    public void Play(int rowsDown = 0)
+    {
+        for (int i = 0; i < rowsDown; i++) Press(Pad.Down);
+        Hold(Pad.A, true);
+        WaitFor("mainMenuControls", (rowsDown + 1).ToString());
+        Hold(Pad.A, false);
     }
 
     // Main menu: A on the option under the cursor (up to four rows down from Play).

@@ -887,7 +887,7 @@ namespace Block_Jump__XBOX_360_
 							#region Resume Music
 							if (levelSelected == false)
 							{
-								levelProperties.resumeLevelMusic(currentLevel);
+								levelProperties.resumeLevelMusic(currentLevel - 1);
 							}
 							else if (levelSelected == true)
 							{
@@ -1204,7 +1204,7 @@ namespace Block_Jump__XBOX_360_
 							{
 								#region Score Saving
 								//score saving from level select
-								if (levelRating[levelSelectMenuControls] < levelProperties.setLevelRating(levelSelectMenuControls, scoreTimer))
+								if (levelRating[levelSelectMenuControls] > levelProperties.setLevelRating(levelSelectMenuControls, scoreTimer))
 								{
 									levelRating[levelSelectMenuControls] = levelProperties.setLevelRating(levelSelectMenuControls, scoreTimer);
 								}

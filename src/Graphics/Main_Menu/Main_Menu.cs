@@ -250,7 +250,7 @@ namespace Block_Jump__XBOX_360_
 
                 if (gamePadState.Buttons.A == ButtonState.Released)
                 {
-                    selectionCheck = false;
+                    selectionCheck = true;
                 }
 
                 if (buyNow && gamePadState.Buttons.A == ButtonState.Pressed && selectionCheck == true)
@@ -414,7 +414,7 @@ namespace Block_Jump__XBOX_360_
 
             public void ResetSelectionCheck()
             {
-                selectionCheck = true;
+                selectionCheck = false;
             }
 
             public static bool CanPlayerBuyGame(PlayerIndex player)

@@ -1,0 +1,66 @@
+using Xunit;
+
+// The three slips of Main.cs mended in issue 4, each played as a player meets it.
+public class SlipTests
+{
+    const string Level1 = "Levels/Level 1 - The Trial/Level 1 - Solid Layer";
+    const string Flag = "Levels/Objects/Flag";
+
+    [Fact]
+    public void ResumingLevelElevenGoesOnWithItsMusic()
+    {
+        using GameProcess game = new GameProcess(g => g.WriteSave(10, Enumerable.Repeat(1, 10).ToArray()));
+        game.Send("full");
+        game.StartGame();
+        game.Play();
+        Assert.Equal(11, game.Int("currentLevel"));
+        game.Press(Pad.Start);
+        Assert.True(game.Bool("pauseMenuToggle"));
+        game.Press(Pad.A);
+        Assert.False(game.Bool("pauseMenuToggle"));
+        Assert.Equal("Playing", game.Get("levelProperties.levels1to10Instance.State"));
+    }
+
+    [Fact]
+    public void NextLevelAfterLevelSelectKeepsTheBetterRating()
+    {
+        using GameProcess game = new GameProcess(g => g.WriteSave(1, 1));
+        game.Overlay(Level1, "Level1");
+        game.Overlay(Flag, "Flagpole");
+        game.StartGame();
+        game.Play(1);
+        game.Wait(4);
+        game.Hold(Pad.A, true);
+        game.WaitFor("levelSelectMenuControls", "0");
+        game.Hold(Pad.A, false);
+        game.Wait(1150);
+        game.Hold(Pad.Right, true);
+        Assert.Equal("True", game.WaitFor("successMenuToggle", "True", 200));
+        game.Hold(Pad.Right, false);
+        Assert.True(double.Parse(game.Get("scoreTimer")) > 19);
+        game.Press(Pad.A);
+        Assert.Equal(1, game.Int("levelSelectMenuControls"));
+        Assert.Equal(1, game.Ints("levelRating")[0]);
+    }
+
+    [Fact]
+    public void MainMenuChosenWithAHeldChoosesNothingThereUntilANewPress()
+    {
+        using GameProcess game = new GameProcess();
+        game.Overlay(Level1, "Level1");
+        game.Overlay(Flag, "Flagpole");
+        game.StartGame();
+        game.Play();
+        game.Hold(Pad.Right, true);
+        game.WaitFor("successMenuToggle", "True", 200);
+        game.Hold(Pad.Right, false);
+        game.Press(Pad.Down);
+        game.Press(Pad.Down);
+        game.Press(Pad.A, 10);
+        game.Wait(10);
+        Assert.Equal(0, game.Int("mainMenuControls"));
+        Assert.False(game.Bool("successMenuToggle"));
+        game.Press(Pad.A);
+        Assert.Equal(1, game.Int("mainMenuControls"));
+    }
+}
