@@ -19,27 +19,34 @@ namespace Microsoft.Xna.Framework.Storage
 
         public bool IsConnected { get { return Directory.Exists(folder); } }
 
+        // Picks the one device, making its folder; where that can't be made, there is no usable device
+        // and EndShowSelector throws, as an asynchronous call's failure surfaces at its end.
         public static IAsyncResult BeginShowSelector(PlayerIndex player, AsyncCallback callback, object state)
         {
             string folder = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.UserProfile), "SavedGames");
             try
             {
                 Directory.CreateDirectory(folder);
+                return CompletedResult.Complete(new StorageDevice(folder), callback, state);
             }
-            catch (IOException)
+            catch (IOException e)
             {
-                return CompletedResult.Complete(null, callback, state);
+                return CompletedResult.Complete(e, callback, state);
             }
-            catch (UnauthorizedAccessException)
+            catch (UnauthorizedAccessException e)
             {
-                return CompletedResult.Complete(null, callback, state);
+                return CompletedResult.Complete(e, callback, state);
             }
-            return CompletedResult.Complete(new StorageDevice(folder), callback, state);
         }
 
         public static StorageDevice EndShowSelector(IAsyncResult result)
         {
-            return (StorageDevice)((CompletedResult)result).Value;
+            object value = ((CompletedResult)result).Value;
+            if (value is Exception)
+            {
+                throw new InvalidOperationException("No storage device is available.", (Exception)value);
+            }
+            return (StorageDevice)value;
         }
 
         public IAsyncResult BeginOpenContainer(string displayName, AsyncCallback callback, object state)

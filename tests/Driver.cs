@@ -55,13 +55,7 @@ unsafe class Driver : GameComponent
 
     public override void Update(GameTime gameTime)
     {
-        if (joystick == IntPtr.Zero)
-        {
-            int device = ((delegate* unmanaged<int, int, int, int, int>)Sdl("SDL_JoystickAttachVirtual"))(1, 6, 15, 0);
-            joystick = ((delegate* unmanaged<int, IntPtr>)Sdl("SDL_JoystickOpen"))(device);
-            Axis(4, -32768);
-            Axis(5, -32768);
-        }
+        if (joystick == IntPtr.Zero) Attach();
         if (waitFrames > 0)
         {
             if (--waitFrames > 0) return;
@@ -82,10 +76,20 @@ unsafe class Driver : GameComponent
                 case "full": Guide.SimulateTrialMode = false; Reply("ok"); break;
                 case "signout": Gamer.SignedInGamers.SignOut((PlayerIndex)int.Parse(argument)); Reply("ok"); break;
                 case "overlay": ((OverlayContent)game.Content).Overlays[argument.Split('=')[0]] = argument.Split('=')[1]; Reply("ok"); break;
+                case "controller": Attach(); Reply("ok"); break;
                 case "quit": game.Exit(); return;
                 default: Reply("unknown " + command[0]); break;
             }
         }
+    }
+
+    // Plugs in another controller; the commands after it drive that one.
+    void Attach()
+    {
+        int device = ((delegate* unmanaged<int, int, int, int, int>)Sdl("SDL_JoystickAttachVirtual"))(1, 6, 15, 0);
+        joystick = ((delegate* unmanaged<int, IntPtr>)Sdl("SDL_JoystickOpen"))(device);
+        Axis(4, -32768);
+        Axis(5, -32768);
     }
 
     void Button(int button, bool pressed)

@@ -12,13 +12,16 @@ public class JobTests
     public void StartScreenGivesTheControllerThatPressedStartToThePlayer()
     {
         using GameProcess game = new GameProcess();
+        game.Send("controller");
         game.Wait(5);
         Assert.Equal("0,0,128", game.Colours(640, 360)[0]);
         game.StartGame();
         Assert.False(game.Bool("startScreenToggle"));
         Assert.True(game.Bool("signedIn"));
-        Assert.Equal("One", game.Get("playerIndex"));
+        Assert.Equal("Two", game.Get("playerIndex"));
         Assert.Equal("135,206,235", game.Colours(640, 360)[0]);
+        game.Press(Pad.Down);
+        Assert.Equal(2, game.Int("mainMenu.selectButton"));
     }
 
     [Fact]
@@ -31,6 +34,34 @@ public class JobTests
         game.Play();
         Assert.Equal(4, game.Int("currentLevel"));
         Assert.Equal(new float[] { 179, 3723 }, game.Vector("player.PlayerHatPosition"));
+    }
+
+    [Fact]
+    public void SignedOutStartScreenGoesOnWithoutSavingAtTheSecondStart()
+    {
+        using GameProcess game = new GameProcess();
+        game.Send("signout 0");
+        game.StartGame();
+        Assert.True(game.Bool("startScreenToggle"));
+        Assert.False(game.Bool("signedIn"));
+        Assert.NotEqual("0,0,128", game.Colours(640, 360)[0]);
+        game.Press(Pad.Start);
+        Assert.False(game.Bool("startScreenToggle"));
+        game.Wait(10);
+        Assert.Equal(0, game.Int("mainMenuControls"));
+        Assert.False(Directory.Exists(Path.Combine(game.Home, "SavedGames")));
+    }
+
+    [Fact]
+    public void NoUsableStorageDeviceSaysSoAndTheGameGoesOnWithoutSaving()
+    {
+        using GameProcess game = new GameProcess(g => File.WriteAllText(Path.Combine(g.Home, "SavedGames"), ""));
+        game.StartGame();
+        game.Wait(5);
+        Assert.Contains("Loading and Auto-Save Disabled!", game.Output);
+        Assert.False(game.Bool("signedIn"));
+        Assert.False(game.Bool("gameStart"));
+        Assert.Equal("135,206,235", game.Colours(640, 360)[0]);
     }
 
     [Fact]
@@ -135,9 +166,13 @@ public class JobTests
         game.Overlay(Level1, "Level1");
         game.StartGame();
         game.Play();
+        float highest = 2330;
+        for (int i = 0; i < 30; i++, game.Wait(1)) highest = Math.Min(highest, game.Vector("player.PlayerHatPosition")[1]);
+        Assert.InRange(highest, 2265, 2310);
         game.Wait(60);
         float ground = game.Vector("player.PlayerHatPosition")[1];
         Assert.InRange(ground, 2328, 2330);
+        Assert.Equal(new float[] { 0, 1780 }, game.Vector("camera.CameraPosition"));
         game.Hold(Pad.Right, true);
         game.Wait(10);
         Assert.StartsWith("Player/Right/Walk/", game.Get("player.PlayerHatTexture.Name"));
@@ -159,6 +194,24 @@ public class JobTests
         game.Hold(Pad.Left, false);
         game.Wait(120);
         Assert.True(game.Vector("player.PlayerHatPosition")[1] > clinging);
+    }
+
+    [Fact]
+    public void FlyPadsThrowThePlayerUp()
+    {
+        using GameProcess game = new GameProcess(g => g.WriteSave(11, Enumerable.Repeat(2, 11).ToArray()));
+        game.Send("full");
+        game.Overlay("Levels/Level 12 - Learning to Fly/Level 12 - Solid Layer", "Level12");
+        game.Overlay("Levels/Level 12 - Learning to Fly/Level 12 Fly Pads", "Level12FlyPads");
+        game.StartGame();
+        game.Play();
+        Assert.Equal(12, game.Int("currentLevel"));
+        game.Wait(40);
+        game.Hold(Pad.Left, true);
+        game.Wait(40);
+        game.Hold(Pad.Left, false);
+        game.Wait(30);
+        Assert.True(game.Vector("player.PlayerHatPosition")[1] < 3762 - 300);
     }
 
     [Fact]
@@ -262,6 +315,50 @@ public class JobTests
     }
 
     [Fact]
+    public void TrialEndsAfterLevelSevenWithBuyNowAndMenu()
+    {
+        using GameProcess game = new GameProcess(g => g.WriteSave(6, 1, 1, 1, 1, 1, 1));
+        game.Overlay("Levels/Level 7 - Forget Walking/Level 7 - Solid Layer", "Level7");
+        game.Overlay(Flag, "Flagpole");
+        game.StartGame();
+        game.Play();
+        Assert.Equal(7, game.Int("currentLevel"));
+        game.Hold(Pad.Left, true);
+        Assert.Equal("True", game.WaitFor("successMenuToggle", "True", 200));
+        game.Hold(Pad.Left, false);
+        game.Wait(3);
+        Assert.Equal("Screens/Success/End Of Trial/EndOfTrial", game.Get("successMenu.DrawSuccessScreenTitle.Name"));
+        game.Press(Pad.A, 2);
+        Assert.Contains(game.Output, line => line.Contains("Marketplace"));
+        Assert.True(game.Bool("successMenuToggle"));
+        game.Press(Pad.Down);
+        game.Press(Pad.A);
+        Assert.Equal(0, game.Int("mainMenuControls"));
+    }
+
+    [Fact]
+    public void FullGameEndsAfterLevelFortyWithTheAwesomeScreen()
+    {
+        using GameProcess game = new GameProcess(g => g.WriteSave(39, Enumerable.Repeat(3, 39).ToArray()));
+        game.Send("full");
+        game.Overlay("Levels/Level 40 - The Impossible Jump/Level 40 - Solid Layer", "Level40");
+        game.Overlay(Flag, "Flagpole");
+        game.StartGame();
+        game.Play();
+        Assert.Equal(40, game.Int("currentLevel"));
+        game.Hold(Pad.Right, true);
+        Assert.Equal("True", game.WaitFor("successMenuToggle", "True", 200));
+        game.Hold(Pad.Right, false);
+        game.Wait(3);
+        Assert.Equal("Screens/Success/Awesome/Awesome", game.Get("successMenu.DrawSuccessScreenTitle.Name"));
+        Assert.Equal("null", game.Get("successMenu.DrawSuccessScreenNextLevel"));
+        game.Hold(Pad.A, true);
+        Assert.Equal("False", game.WaitFor("successMenuToggle", "False"));
+        Assert.Equal(177, game.Vector("player.PlayerHatPosition")[0]);
+        Assert.InRange(game.Vector("player.PlayerHatPosition")[1], 3700, 3775);
+    }
+
+    [Fact]
     public void FallingBelowTheCameraFailsTheLevelAndTryAgainRestartsIt()
     {
         using GameProcess game = new GameProcess();
@@ -333,6 +430,16 @@ public class JobTests
         Assert.Contains(game.Output, line => line.Contains("Marketplace"));
         Assert.Equal(1, game.Int("mainMenuControls"));
         Assert.Equal("255,215,0", game.Colours(100, 600)[0]);
+    }
+
+    [Fact]
+    public void TrialPlaysLevelSevenAtMost()
+    {
+        using GameProcess game = new GameProcess(g => g.WriteSave(10, Enumerable.Repeat(1, 10).ToArray()));
+        game.StartGame();
+        game.Play();
+        Assert.Equal(7, game.Int("currentLevel"));
+        Assert.Equal(new float[] { 1024, 3785 }, game.Vector("player.PlayerHatPosition"), new ApproxComparer());
     }
 
     [Fact]
