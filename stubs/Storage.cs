@@ -29,11 +29,7 @@ namespace Microsoft.Xna.Framework.Storage
                 Directory.CreateDirectory(folder);
                 return CompletedResult.Complete(new StorageDevice(folder), callback, state);
             }
-            catch (IOException e)
-            {
-                return CompletedResult.Complete(e, callback, state);
-            }
-            catch (UnauthorizedAccessException e)
+            catch (Exception e) when (e is IOException || e is UnauthorizedAccessException)
             {
                 return CompletedResult.Complete(e, callback, state);
             }

@@ -102,6 +102,22 @@ public sealed class GameProcess : IDisposable
         Wait(4);
     }
 
+    // Level one with the test level's ground and a flag whose pole reaches down to the start (tests/Content).
+    public void UseLevelOneWithFlag()
+    {
+        Overlay("Levels/Level 1 - The Trial/Level 1 - Solid Layer", "Level1");
+        Overlay("Levels/Objects/Flag", "Flagpole");
+    }
+
+    // Walks one way until the success menu shows; "True" once it shows.
+    public string WalkToFlag(Pad direction)
+    {
+        Hold(direction, true);
+        string shown = WaitFor("successMenuToggle", "True", 200);
+        Hold(direction, false);
+        return shown;
+    }
+
     // Main menu: A held until the level (or screen) chosen opens.
     public void Play(int rowsDown = 0)
     {

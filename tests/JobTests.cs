@@ -197,7 +197,7 @@ public class JobTests
     }
 
     [Fact]
-    public void FlyPadsThrowThePlayerUp()
+    public void FlyPadsThrowThePlayerUpAndTheCameraFollows()
     {
         using GameProcess game = new GameProcess(g => g.WriteSave(11, Enumerable.Repeat(2, 11).ToArray()));
         game.Send("full");
@@ -212,6 +212,7 @@ public class JobTests
         game.Hold(Pad.Left, false);
         game.Wait(30);
         Assert.True(game.Vector("player.PlayerHatPosition")[1] < 3762 - 300);
+        Assert.True(game.Vector("camera.CameraPosition")[1] < 3280 - 200);
     }
 
     [Fact]
@@ -298,13 +299,10 @@ public class JobTests
     public void TouchingTheFlagRatesTheTimeAndNextLevelGoesOn()
     {
         using GameProcess game = new GameProcess();
-        game.Overlay(Level1, "Level1");
-        game.Overlay(Flag, "Flagpole");
+        game.UseLevelOneWithFlag();
         game.StartGame();
         game.Play();
-        game.Hold(Pad.Right, true);
-        Assert.Equal("True", game.WaitFor("successMenuToggle", "True", 200));
-        game.Hold(Pad.Right, false);
+        Assert.Equal("True", game.WalkToFlag(Pad.Right));
         Assert.Equal(1, game.Ints("levelRating")[0]);
         game.Wait(5);
         Assert.Equal("0,128,0", game.Colours(975, 475)[0]);
@@ -323,9 +321,7 @@ public class JobTests
         game.StartGame();
         game.Play();
         Assert.Equal(7, game.Int("currentLevel"));
-        game.Hold(Pad.Left, true);
-        Assert.Equal("True", game.WaitFor("successMenuToggle", "True", 200));
-        game.Hold(Pad.Left, false);
+        Assert.Equal("True", game.WalkToFlag(Pad.Left));
         game.Wait(3);
         Assert.Equal("Screens/Success/End Of Trial/EndOfTrial", game.Get("successMenu.DrawSuccessScreenTitle.Name"));
         game.Press(Pad.A, 2);
@@ -346,9 +342,7 @@ public class JobTests
         game.StartGame();
         game.Play();
         Assert.Equal(40, game.Int("currentLevel"));
-        game.Hold(Pad.Right, true);
-        Assert.Equal("True", game.WaitFor("successMenuToggle", "True", 200));
-        game.Hold(Pad.Right, false);
+        Assert.Equal("True", game.WalkToFlag(Pad.Right));
         game.Wait(3);
         Assert.Equal("Screens/Success/Awesome/Awesome", game.Get("successMenu.DrawSuccessScreenTitle.Name"));
         Assert.Equal("null", game.Get("successMenu.DrawSuccessScreenNextLevel"));
@@ -380,12 +374,10 @@ public class JobTests
     public void CompletingALevelSavesTheProgress()
     {
         using GameProcess game = new GameProcess();
-        game.Overlay(Level1, "Level1");
-        game.Overlay(Flag, "Flagpole");
+        game.UseLevelOneWithFlag();
         game.StartGame();
         game.Play();
-        game.Hold(Pad.Right, true);
-        game.WaitFor("successMenuToggle", "True", 200);
+        game.WalkToFlag(Pad.Right);
         Assert.Equal(1, game.ReadSave().savedLevel);
         Assert.Equal(new[] { 1, 0 }, game.ReadSave().savedLevelRatings.Take(2));
     }
@@ -394,8 +386,7 @@ public class JobTests
     public void RemovingTheStorageDeviceShowsItsScreenAndStopsSaving()
     {
         using GameProcess game = new GameProcess();
-        game.Overlay(Level1, "Level1");
-        game.Overlay(Flag, "Flagpole");
+        game.UseLevelOneWithFlag();
         game.StartGame();
         game.Play();
         game.Press(Pad.Start);
@@ -408,8 +399,7 @@ public class JobTests
         Assert.False(game.Bool("MURemovedScreenToggle"));
         Assert.True(game.Bool("pauseMenuToggle"));
         game.Press(Pad.A);
-        game.Hold(Pad.Right, true);
-        Assert.Equal("True", game.WaitFor("successMenuToggle", "True", 200));
+        Assert.Equal("True", game.WalkToFlag(Pad.Right));
         Assert.False(File.Exists(game.SaveFile));
     }
 

@@ -3,9 +3,6 @@ using Xunit;
 // The three slips of Main.cs mended in issue 4, each played as a player meets it.
 public class SlipTests
 {
-    const string Level1 = "Levels/Level 1 - The Trial/Level 1 - Solid Layer";
-    const string Flag = "Levels/Objects/Flag";
-
     [Fact]
     public void ResumingLevelElevenGoesOnWithItsMusic()
     {
@@ -25,8 +22,7 @@ public class SlipTests
     public void NextLevelAfterLevelSelectKeepsTheBetterRating()
     {
         using GameProcess game = new GameProcess(g => g.WriteSave(1, 1));
-        game.Overlay(Level1, "Level1");
-        game.Overlay(Flag, "Flagpole");
+        game.UseLevelOneWithFlag();
         game.StartGame();
         game.Play(1);
         game.Wait(4);
@@ -34,9 +30,7 @@ public class SlipTests
         game.WaitFor("levelSelectMenuControls", "0");
         game.Hold(Pad.A, false);
         game.Wait(1150);
-        game.Hold(Pad.Right, true);
-        Assert.Equal("True", game.WaitFor("successMenuToggle", "True", 200));
-        game.Hold(Pad.Right, false);
+        Assert.Equal("True", game.WalkToFlag(Pad.Right));
         Assert.True(double.Parse(game.Get("scoreTimer")) > 19);
         game.Press(Pad.A);
         Assert.Equal(1, game.Int("levelSelectMenuControls"));
@@ -47,13 +41,10 @@ public class SlipTests
     public void MainMenuChosenWithAHeldChoosesNothingThereUntilANewPress()
     {
         using GameProcess game = new GameProcess();
-        game.Overlay(Level1, "Level1");
-        game.Overlay(Flag, "Flagpole");
+        game.UseLevelOneWithFlag();
         game.StartGame();
         game.Play();
-        game.Hold(Pad.Right, true);
-        game.WaitFor("successMenuToggle", "True", 200);
-        game.Hold(Pad.Right, false);
+        game.WalkToFlag(Pad.Right);
         game.Press(Pad.Down);
         game.Press(Pad.Down);
         game.Press(Pad.A, 10);
