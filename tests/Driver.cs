@@ -47,10 +47,12 @@ unsafe class Driver : GameComponent
 
     public Driver(GameMain game) : base(game) { this.game = game; }
 
+    // The SDL library MonoGame has loaded, so that the virtual controller is one its SDL sees.
+    static readonly IntPtr sdl = (IntPtr)typeof(Game).Assembly.GetType("Sdl").GetField("NativeLibrary", BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic).GetValue(null);
+
     static IntPtr Sdl(string name)
     {
-        IntPtr library = (IntPtr)typeof(Game).Assembly.GetType("Sdl").GetField("NativeLibrary", BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic).GetValue(null);
-        return NativeLibrary.GetExport(library, name);
+        return NativeLibrary.GetExport(sdl, name);
     }
 
     public override void Update(GameTime gameTime)

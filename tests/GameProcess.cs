@@ -127,13 +127,6 @@ public sealed class GameProcess : IDisposable
         Hold(Pad.A, false);
     }
 
-    // Main menu: A on the option under the cursor (up to four rows down from Play).
-    public void Choose(int rowsDown = 0)
-    {
-        for (int i = 0; i < rowsDown; i++) Press(Pad.Down);
-        Press(Pad.A);
-    }
-
     public void WriteSave(int savedLevel, params int[] ratings)
     {
         GameMain.SaveGameData data = new GameMain.SaveGameData(0) { savedLevel = savedLevel };

@@ -155,7 +155,7 @@ public class JobTests
     {
         using GameProcess game = new GameProcess();
         game.StartGame();
-        game.Choose(3);
+        game.Play(3);
         Assert.True(game.HasEnded);
     }
 
