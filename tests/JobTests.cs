@@ -412,6 +412,7 @@ public class JobTests
         Assert.True(game.Bool("mainMenu.buyNow"));
         game.Press(Pad.A, 2);
         Assert.Contains(game.Output, line => line.Contains("Marketplace"));
+        Assert.Equal(0, game.Int("mainMenuControls"));
         game.Output.Clear();
         game.Play();
         game.Wait(3);

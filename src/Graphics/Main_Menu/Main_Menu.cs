@@ -261,13 +261,13 @@ namespace Block_Jump__XBOX_360_
                         {
                             Guide.ShowMarketplace(playerIndex);
                             buyNow = false;
-                            selectionCheck = true;
+                            selectionCheck = false;
                         }
                         else
                         {
                             Guide.ShowSignIn(1, true);
                             buyNow = false;
-                            selectionCheck = true;
+                            selectionCheck = false;
                         }
                     }
                 }
