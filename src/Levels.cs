@@ -42,25 +42,25 @@ namespace Block_Jump__XBOX_360_
             public void playLevelMusic(ContentManager Content, int currentLevel)
             {
                 // Load and instanciate the song instance
-                if (currentLevel <= 10)
+                if (currentLevel < 10)
                 {
                     levels1to10 = Content.Load<SoundEffect>("Music/In Game Theme 1");
                     levels1to10Instance = levels1to10.CreateInstance();
                     levels1to10Instance.IsLooped = true;
                 }
-                else if (currentLevel <= 20)
+                else if (currentLevel < 20)
                 {
                     levels11to20 = Content.Load<SoundEffect>("Music/In Game Theme 2");
                     levels11to20Instance = levels11to20.CreateInstance();
                     levels11to20Instance.IsLooped = true;
                 }
-                else if (currentLevel <= 30)
+                else if (currentLevel < 30)
                 {
                     levels21to30 = Content.Load<SoundEffect>("Music/In Game Theme 3");
                     levels21to30Instance = levels21to30.CreateInstance();
                     levels21to30Instance.IsLooped = true;
                 }
-                else if (currentLevel <= 40)
+                else if (currentLevel < 40)
                 {
                     levels31to40 = Content.Load<SoundEffect>("Music/In Game Theme 4");
                     levels31to40Instance = levels31to40.CreateInstance();
@@ -68,10 +68,10 @@ namespace Block_Jump__XBOX_360_
                 }
 
                 //Play music
-                if (currentLevel <= 10) { levels1to10Instance.Play(); }
-                if (currentLevel > 10 && currentLevel <= 20) { levels11to20Instance.Play(); }
-                if (currentLevel > 20 && currentLevel <= 30) { levels21to30Instance.Play(); }
-                if (currentLevel > 30 && currentLevel <= 40) { levels31to40Instance.Play(); }
+                if (currentLevel < 10) { levels1to10Instance.Play(); }
+                if (currentLevel >= 10 && currentLevel < 20) { levels11to20Instance.Play(); }
+                if (currentLevel >= 20 && currentLevel < 30) { levels21to30Instance.Play(); }
+                if (currentLevel >= 30 && currentLevel < 40) { levels31to40Instance.Play(); }
             }
 
             public void stopLevelMusic()
@@ -122,10 +122,10 @@ namespace Block_Jump__XBOX_360_
 
             public void resumeLevelMusic(int level)
             {
-                if (level <= 10) { levels1to10Instance.Resume(); }
-                else if (level <= 20) { levels11to20Instance.Resume(); }
-                else if (level <= 30) { levels21to30Instance.Resume(); }
-                else if (level <= 40) { levels31to40Instance.Resume(); }
+                if (level < 10) { levels1to10Instance.Resume(); }
+                else if (level < 20) { levels11to20Instance.Resume(); }
+                else if (level < 30) { levels21to30Instance.Resume(); }
+                else if (level < 40) { levels31to40Instance.Resume(); }
             }
 
             public void setLevel(ContentManager Content, List<SolidLayer> solidLayers, List<FlyPadLayer> flyPadLayers, int currentLevel, bool levelCheck)

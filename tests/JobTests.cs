@@ -94,6 +94,13 @@ public class JobTests
         Assert.Equal(new float[] { 1169, 53 }, game.Vector("flagPosition"));
         Assert.Equal(Level1, game.Get("solidLayers.0.SolidLayerTexture.Name"));
         Assert.Equal("Playing", game.Get("levelProperties.levels1to10Instance.State"));
+        using GameProcess eleven = new GameProcess(g => g.WriteSave(10, Enumerable.Repeat(1, 10).ToArray()));
+        eleven.Send("full");
+        eleven.StartGame();
+        eleven.Play();
+        Assert.Equal(11, eleven.Int("currentLevel"));
+        Assert.Equal("Playing", eleven.Get("levelProperties.levels11to20Instance.State"));
+        Assert.Equal("null", eleven.Get("levelProperties.levels1to10Instance"));
     }
 
     [Fact]

@@ -4,13 +4,13 @@ using Xunit;
 public class SlipTests
 {
     [Fact]
-    public void ResumingLevelElevenGoesOnWithItsMusic()
+    public void ResumingLevelTenGoesOnWithItsMusic()
     {
-        using GameProcess game = new GameProcess(g => g.WriteSave(10, Enumerable.Repeat(1, 10).ToArray()));
+        using GameProcess game = new GameProcess(g => g.WriteSave(9, Enumerable.Repeat(1, 9).ToArray()));
         game.Send("full");
         game.StartGame();
         game.Play();
-        Assert.Equal(11, game.Int("currentLevel"));
+        Assert.Equal(10, game.Int("currentLevel"));
         game.Press(Pad.Start);
         Assert.True(game.Bool("pauseMenuToggle"));
         game.Press(Pad.A);
