@@ -54,17 +54,14 @@ namespace Block_Jump__XBOX_360_
             public int MenuControls(int currentLevel, PlayerIndex playerIndex)
             {             
                 GamePadState currentGamePadState = GamePad.GetState(playerIndex);
-                int r = 0;
 
-                do
+                for (int r = 0; r < drawIcon.Length; r++)
                 {
                     if (r <= currentLevel)
                         drawIcon[r] = unlockedIcon[0];
                     else
                         drawIcon[r] = lockedIcon[0];
-                    r++;
                 }
-                while (r < 40);
 
 
                 // Release the Menu Controller Stick

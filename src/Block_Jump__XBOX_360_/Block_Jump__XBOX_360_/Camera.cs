@@ -23,7 +23,7 @@ public class Camera{
 
     public Matrix newTranslation(GraphicsDevice graphics) {
         //simply creates a translation, by using the _vector2 camera position, the graphics device (XBOX 360 - standard/common practive)
-        Translation = Matrix.CreateTranslation(new Vector3(-CameraPosition.X, +(-CameraPosition.Y), 0)); // we need to make it negative so that it stays still
+        Translation = Matrix.CreateTranslation(new Vector3(-CameraPosition.X, -CameraPosition.Y, 0)); // we need to make it negative so that it stays still
 
         return Translation;
     }

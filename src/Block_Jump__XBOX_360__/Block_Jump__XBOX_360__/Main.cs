@@ -668,9 +668,9 @@ namespace Block_Jump__XBOX_360_
 
 						GraphicsDevice.SetRenderTarget(null);
 
-						levelRenderTargetPixelData = new Color[(levelRenderTarget).Width * (levelRenderTarget).Height];
+						levelRenderTargetPixelData = new Color[levelRenderTarget.Width * levelRenderTarget.Height];
 
-						(levelRenderTarget).GetData<Color>(levelRenderTargetPixelData);
+						levelRenderTarget.GetData<Color>(levelRenderTargetPixelData);
 
 						currentLevel++; //moves to next level
 					}
@@ -781,9 +781,9 @@ namespace Block_Jump__XBOX_360_
 						GraphicsDevice.SetRenderTarget(null);
 
 
-						levelRenderTargetPixelData = new Color[(levelRenderTarget).Width * (levelRenderTarget).Height];
+						levelRenderTargetPixelData = new Color[levelRenderTarget.Width * levelRenderTarget.Height];
 
-						(levelRenderTarget).GetData<Color>(levelRenderTargetPixelData);
+						levelRenderTarget.GetData<Color>(levelRenderTargetPixelData);
 
 						if (levelSelectMenuControls == currentLevel)
 						{
@@ -951,9 +951,9 @@ namespace Block_Jump__XBOX_360_
 
 								GraphicsDevice.SetRenderTarget(null);
 
-								levelRenderTargetPixelData = new Color[(levelRenderTarget).Width * (levelRenderTarget).Height];
+								levelRenderTargetPixelData = new Color[levelRenderTarget.Width * levelRenderTarget.Height];
 
-								(levelRenderTarget).GetData<Color>(levelRenderTargetPixelData);
+								levelRenderTarget.GetData<Color>(levelRenderTargetPixelData);
 							}
 							else if (levelSelected == true)
 							{
@@ -1003,9 +1003,9 @@ namespace Block_Jump__XBOX_360_
 
 								GraphicsDevice.SetRenderTarget(null);
 
-								levelRenderTargetPixelData = new Color[(levelRenderTarget).Width * (levelRenderTarget).Height];
+								levelRenderTargetPixelData = new Color[levelRenderTarget.Width * levelRenderTarget.Height];
 
-								(levelRenderTarget).GetData<Color>(levelRenderTargetPixelData);
+								levelRenderTarget.GetData<Color>(levelRenderTargetPixelData);
 							}
 
 							pauseMenuToggle = false;
@@ -1194,9 +1194,9 @@ namespace Block_Jump__XBOX_360_
 
 								GraphicsDevice.SetRenderTarget(null);
 
-								levelRenderTargetPixelData = new Color[(levelRenderTarget).Width * (levelRenderTarget).Height];
+								levelRenderTargetPixelData = new Color[levelRenderTarget.Width * levelRenderTarget.Height];
 
-								(levelRenderTarget).GetData<Color>(levelRenderTargetPixelData);
+								levelRenderTarget.GetData<Color>(levelRenderTargetPixelData);
 
 								currentLevel++;
 							}
@@ -1266,9 +1266,9 @@ namespace Block_Jump__XBOX_360_
 
 								GraphicsDevice.SetRenderTarget(null);
 
-								levelRenderTargetPixelData = new Color[(levelRenderTarget).Width * (levelRenderTarget).Height];
+								levelRenderTargetPixelData = new Color[levelRenderTarget.Width * levelRenderTarget.Height];
 
-								(levelRenderTarget).GetData<Color>(levelRenderTargetPixelData);
+								levelRenderTarget.GetData<Color>(levelRenderTargetPixelData);
 							}
 							#endregion
 
@@ -1327,9 +1327,9 @@ namespace Block_Jump__XBOX_360_
 
 								GraphicsDevice.SetRenderTarget(null);
 
-								levelRenderTargetPixelData = new Color[(levelRenderTarget).Width * (levelRenderTarget).Height];
+								levelRenderTargetPixelData = new Color[levelRenderTarget.Width * levelRenderTarget.Height];
 
-								(levelRenderTarget).GetData<Color>(levelRenderTargetPixelData);
+								levelRenderTarget.GetData<Color>(levelRenderTargetPixelData);
 							}
 							else if (levelSelected == true)
 							{
@@ -1377,9 +1377,9 @@ namespace Block_Jump__XBOX_360_
 
 								GraphicsDevice.SetRenderTarget(null);
 
-								levelRenderTargetPixelData = new Color[(levelRenderTarget).Width * (levelRenderTarget).Height];
+								levelRenderTargetPixelData = new Color[levelRenderTarget.Width * levelRenderTarget.Height];
 
-								(levelRenderTarget).GetData<Color>(levelRenderTargetPixelData);
+								levelRenderTarget.GetData<Color>(levelRenderTargetPixelData);
 							}
 
 							scoreTimer = 0;
@@ -1487,9 +1487,9 @@ namespace Block_Jump__XBOX_360_
 
 									GraphicsDevice.SetRenderTarget(null);
 
-									levelRenderTargetPixelData = new Color[(levelRenderTarget).Width * (levelRenderTarget).Height];
+									levelRenderTargetPixelData = new Color[levelRenderTarget.Width * levelRenderTarget.Height];
 
-									(levelRenderTarget).GetData<Color>(levelRenderTargetPixelData);
+									levelRenderTarget.GetData<Color>(levelRenderTargetPixelData);
 								}
 								else if (levelSelected == true)
 								{
@@ -1538,9 +1538,9 @@ namespace Block_Jump__XBOX_360_
 
 									GraphicsDevice.SetRenderTarget(null);
 
-									levelRenderTargetPixelData = new Color[(levelRenderTarget).Width * (levelRenderTarget).Height];
+									levelRenderTargetPixelData = new Color[levelRenderTarget.Width * levelRenderTarget.Height];
 
-									(levelRenderTarget).GetData<Color>(levelRenderTargetPixelData);
+									levelRenderTarget.GetData<Color>(levelRenderTargetPixelData);
 								}
 
 
@@ -1583,8 +1583,7 @@ namespace Block_Jump__XBOX_360_
 							scoreTimer += gameTime.ElapsedGameTime.TotalSeconds;
 
 							#region Hit Wall Correction
-							double bumper;
-							bumper = player.PlayerHorizontalVelocity * (gameTime.ElapsedGameTime.TotalMilliseconds / 5);
+							double bumper = player.PlayerHorizontalVelocity * (gameTime.ElapsedGameTime.TotalMilliseconds / 5);
 							#endregion
 
 							#region Player Hat Rectangle and Velocities
@@ -1773,7 +1772,7 @@ namespace Block_Jump__XBOX_360_
 								//collision check to see if block can be placed there
 								if (physicsEngine.ObjectCollisionDetection(new Rectangle((int)drawingBlocks[drawBlockType].DrawingBlockPosition.X, (int)drawingBlocks[drawBlockType].DrawingBlockPosition.Y,
 									drawingBlocks[drawBlockType].DrawingBlockTexture.Width, drawingBlocks[drawBlockType].DrawingBlockTexture.Height),
-									drawingBlocks[drawBlockType].DrawingBlockPixelData, new Rectangle(0, 0, (levelRenderTarget).Width, (levelRenderTarget).Height), levelRenderTargetPixelData) == true ||
+									drawingBlocks[drawBlockType].DrawingBlockPixelData, new Rectangle(0, 0, levelRenderTarget.Width, levelRenderTarget.Height), levelRenderTargetPixelData) == true ||
 									physicsEngine.ObjectCollisionDetection(new Rectangle((int)drawingBlocks[drawBlockType].DrawingBlockPosition.X, (int)drawingBlocks[drawBlockType].DrawingBlockPosition.Y,
 									drawingBlocks[drawBlockType].DrawingBlockTexture.Width, drawingBlocks[drawBlockType].DrawingBlockTexture.Height),
 									drawingBlocks[drawBlockType].DrawingBlockPixelData, player.PlayerBodyRectangle, player.PlayerBodyPixelData) == true)
@@ -1803,14 +1802,10 @@ namespace Block_Jump__XBOX_360_
 										drawBlockSFX.Play();
 
 										//reloads the solid block as a standalone object
-										Texture2D solidifiedBlockTexture;
-										solidifiedBlockTexture = Content.Load<Texture2D>("Drawing Blocks/Solid/Regular/Small Solid Block");
+										Texture2D solidifiedBlockTexture = Content.Load<Texture2D>("Drawing Blocks/Solid/Regular/Small Solid Block");
 
 										//temporary storage for drawing block position
-										Vector2 tempInt;
-										tempInt = drawingBlocks[drawBlockType].DrawingBlockPosition;
-
-										tempSolidPosition.Add(tempInt);
+										tempSolidPosition.Add(drawingBlocks[drawBlockType].DrawingBlockPosition);
 
 										//adds solidified block position to show the other blocks
 										Drawing_Mode.DrawingBlock solidifiedBlock = new Drawing_Mode.DrawingBlock();
@@ -1851,9 +1846,9 @@ namespace Block_Jump__XBOX_360_
 
 
 										//gets data
-										levelRenderTargetPixelData = new Color[(levelRenderTarget).Width * (levelRenderTarget).Height];
+										levelRenderTargetPixelData = new Color[levelRenderTarget.Width * levelRenderTarget.Height];
 
-										(levelRenderTarget).GetData<Color>(levelRenderTargetPixelData);
+										levelRenderTarget.GetData<Color>(levelRenderTargetPixelData);
 									}
 									else if (gamePadState.Buttons.RightShoulder == ButtonState.Released)
 									{
@@ -1870,14 +1865,10 @@ namespace Block_Jump__XBOX_360_
 										drawBlockSFX.Play();
 
 										//reloads the solid block as a standalone object
-										Texture2D solidifiedBlockTexture;
-										solidifiedBlockTexture = Content.Load<Texture2D>("Drawing Blocks/Solid/Regular/Small Solid Block");
+										Texture2D solidifiedBlockTexture = Content.Load<Texture2D>("Drawing Blocks/Solid/Regular/Small Solid Block");
 
 										//temporary storage for drawing block position
-										Vector2 tempInt;
-										tempInt = drawingBlocks[drawBlockType].DrawingBlockPosition;
-
-										tempSolidPosition.Add(tempInt);
+										tempSolidPosition.Add(drawingBlocks[drawBlockType].DrawingBlockPosition);
 
 										//adds solidified block position to show the other blocks
 										Drawing_Mode.DrawingBlock solidifiedBlock = new Drawing_Mode.DrawingBlock();
@@ -1918,9 +1909,9 @@ namespace Block_Jump__XBOX_360_
 
 
 										//gets data
-										levelRenderTargetPixelData = new Color[(levelRenderTarget).Width * (levelRenderTarget).Height];
+										levelRenderTargetPixelData = new Color[levelRenderTarget.Width * levelRenderTarget.Height];
 
-										(levelRenderTarget).GetData<Color>(levelRenderTargetPixelData);
+										levelRenderTarget.GetData<Color>(levelRenderTargetPixelData);
 									}
 									else if (gamePadState.Buttons.RightShoulder == ButtonState.Released)
 									{

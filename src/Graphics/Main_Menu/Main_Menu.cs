@@ -361,53 +361,53 @@ namespace Block_Jump__XBOX_360_
                 if (!Guide.IsTrialMode)
                 {
                     menuBatch.Begin(SpriteSortMode.FrontToBack, null);
-                    menuBatch.Draw(DrawSky, new Rectangle(0, 0, 1280, 720), null, Color.White, 0f, Vector2.Zero, 0, 0.00f);
-                    menuBatch.Draw(DrawGround, new Rectangle(0, 0, 1280, 720), null, Color.White, 0f, Vector2.Zero, 0, 0.05f);
-                    menuBatch.Draw(DrawPlayer, new Rectangle(0, 0, 1280, 720), null, Color.White, 0f, Vector2.Zero, 0, 0.12f);
-                    menuBatch.Draw(DrawSun, new Rectangle(0, 0, 1280, 720), null, Color.White, 0f, Vector2.Zero, 0, 0.04f);
-                    menuBatch.Draw(DrawSunRayA, new Rectangle(0, 0, 1280, 720), null, Color.White, SunRayARotation, Vector2.Zero, 0, 0.01f);
-                    menuBatch.Draw(DrawSunRayB, new Rectangle(0, 0, 1280, 720), null, Color.White, SunRayBRotation, Vector2.Zero, 0, 0.02f);
-                    menuBatch.Draw(DrawSunRayC, new Rectangle(0, 0, 1280, 720), null, Color.White, SunRayCRotation, Vector2.Zero, 0, 0.03f);
-                    menuBatch.Draw(DrawSunRayD, new Rectangle(0, 0, 1280, 720), null, Color.White, SunRayDRotation, Vector2.Zero, 0, 0.03f);
-                    menuBatch.Draw(DrawSunRayE, new Rectangle(0, 0, 1280, 720), null, Color.White, SunRayERotation, Vector2.Zero, 0, 0.03f);
-                    menuBatch.Draw(DrawSunRayF, new Rectangle(0, 0, 1280, 720), null, Color.White, SunRayFRotation, Vector2.Zero, 0, 0.03f);
-                    menuBatch.Draw(DrawSunRayG, new Rectangle(0, 0, 1280, 720), null, Color.White, SunRayGRotation, Vector2.Zero, 0, 0.03f);
-                    menuBatch.Draw(DrawSunRayH, new Rectangle(0, 0, 1280, 720), null, Color.White, SunRayHRotation, Vector2.Zero, 0, 0.03f);
-                    menuBatch.Draw(DrawCloudA, new Rectangle((int)CloudAPosition.X, (int)CloudAPosition.Y, 1280, 720), null, Color.White, 0f, Vector2.Zero, 0, 0.08f);
-                    menuBatch.Draw(DrawCloudB, new Rectangle((int)CloudBPosition.X, (int)CloudBPosition.Y, 1280, 720), null, Color.White, 0f, Vector2.Zero, 0, 0.07f);
-                    menuBatch.Draw(DrawCloudC, new Rectangle((int)CloudCPosition.X, (int)CloudCPosition.Y, 1280, 720), null, Color.White, 0f, Vector2.Zero, 0, 0.06f);
-                    menuBatch.Draw(DrawTitle, new Rectangle(0, 0, 1280, 720), null, Color.White, 0f, Vector2.Zero, 0, 0.17f);
-                    menuBatch.Draw(DrawPlay, new Rectangle(0, 0, 1280, 720), null, Color.White, 0f, Vector2.Zero, 0, 0.13f);
-                    menuBatch.Draw(DrawLevelSelect, new Rectangle(0, 0, 1280, 720), null, Color.White, 0f, Vector2.Zero, 0, 0.14f);
-                    menuBatch.Draw(DrawHowToPlay, new Rectangle(0, 0, 1280, 720), null, Color.White, 0f, Vector2.Zero, 0, 0.15f);
-                    menuBatch.Draw(DrawExit, new Rectangle(0, 0, 1280, 720), null, Color.White, 0f, Vector2.Zero, 0, 0.16f);
+                    menuBatch.Draw(DrawSky, new Rectangle(0, 0, 1280, 720), null, Color.White, 0f, Vector2.Zero, SpriteEffects.None, 0.00f);
+                    menuBatch.Draw(DrawGround, new Rectangle(0, 0, 1280, 720), null, Color.White, 0f, Vector2.Zero, SpriteEffects.None, 0.05f);
+                    menuBatch.Draw(DrawPlayer, new Rectangle(0, 0, 1280, 720), null, Color.White, 0f, Vector2.Zero, SpriteEffects.None, 0.12f);
+                    menuBatch.Draw(DrawSun, new Rectangle(0, 0, 1280, 720), null, Color.White, 0f, Vector2.Zero, SpriteEffects.None, 0.04f);
+                    menuBatch.Draw(DrawSunRayA, new Rectangle(0, 0, 1280, 720), null, Color.White, SunRayARotation, Vector2.Zero, SpriteEffects.None, 0.01f);
+                    menuBatch.Draw(DrawSunRayB, new Rectangle(0, 0, 1280, 720), null, Color.White, SunRayBRotation, Vector2.Zero, SpriteEffects.None, 0.02f);
+                    menuBatch.Draw(DrawSunRayC, new Rectangle(0, 0, 1280, 720), null, Color.White, SunRayCRotation, Vector2.Zero, SpriteEffects.None, 0.03f);
+                    menuBatch.Draw(DrawSunRayD, new Rectangle(0, 0, 1280, 720), null, Color.White, SunRayDRotation, Vector2.Zero, SpriteEffects.None, 0.03f);
+                    menuBatch.Draw(DrawSunRayE, new Rectangle(0, 0, 1280, 720), null, Color.White, SunRayERotation, Vector2.Zero, SpriteEffects.None, 0.03f);
+                    menuBatch.Draw(DrawSunRayF, new Rectangle(0, 0, 1280, 720), null, Color.White, SunRayFRotation, Vector2.Zero, SpriteEffects.None, 0.03f);
+                    menuBatch.Draw(DrawSunRayG, new Rectangle(0, 0, 1280, 720), null, Color.White, SunRayGRotation, Vector2.Zero, SpriteEffects.None, 0.03f);
+                    menuBatch.Draw(DrawSunRayH, new Rectangle(0, 0, 1280, 720), null, Color.White, SunRayHRotation, Vector2.Zero, SpriteEffects.None, 0.03f);
+                    menuBatch.Draw(DrawCloudA, new Rectangle((int)CloudAPosition.X, (int)CloudAPosition.Y, 1280, 720), null, Color.White, 0f, Vector2.Zero, SpriteEffects.None, 0.08f);
+                    menuBatch.Draw(DrawCloudB, new Rectangle((int)CloudBPosition.X, (int)CloudBPosition.Y, 1280, 720), null, Color.White, 0f, Vector2.Zero, SpriteEffects.None, 0.07f);
+                    menuBatch.Draw(DrawCloudC, new Rectangle((int)CloudCPosition.X, (int)CloudCPosition.Y, 1280, 720), null, Color.White, 0f, Vector2.Zero, SpriteEffects.None, 0.06f);
+                    menuBatch.Draw(DrawTitle, new Rectangle(0, 0, 1280, 720), null, Color.White, 0f, Vector2.Zero, SpriteEffects.None, 0.17f);
+                    menuBatch.Draw(DrawPlay, new Rectangle(0, 0, 1280, 720), null, Color.White, 0f, Vector2.Zero, SpriteEffects.None, 0.13f);
+                    menuBatch.Draw(DrawLevelSelect, new Rectangle(0, 0, 1280, 720), null, Color.White, 0f, Vector2.Zero, SpriteEffects.None, 0.14f);
+                    menuBatch.Draw(DrawHowToPlay, new Rectangle(0, 0, 1280, 720), null, Color.White, 0f, Vector2.Zero, SpriteEffects.None, 0.15f);
+                    menuBatch.Draw(DrawExit, new Rectangle(0, 0, 1280, 720), null, Color.White, 0f, Vector2.Zero, SpriteEffects.None, 0.16f);
                     menuBatch.End();
                 }
 
                 if (Guide.IsTrialMode)
                 {
                     menuBatch.Begin(SpriteSortMode.FrontToBack, null);
-                    menuBatch.Draw(DrawSky, new Rectangle(0, 0, 1280, 720), null, Color.White, 0f, Vector2.Zero, 0, 0.00f);
-                    menuBatch.Draw(DrawGround, new Rectangle(0, 0, 1280, 720), null, Color.White, 0f, Vector2.Zero, 0, 0.05f);
-                    menuBatch.Draw(DrawPlayer, new Rectangle(0, 0, 1280, 720), null, Color.White, 0f, Vector2.Zero, 0, 0.12f);
-                    menuBatch.Draw(DrawSun, new Rectangle(0, 0, 1280, 720), null, Color.White, 0f, Vector2.Zero, 0, 0.04f);
-                    menuBatch.Draw(DrawSunRayA, new Rectangle(0, 0, 1280, 720), null, Color.White, SunRayARotation, Vector2.Zero, 0, 0.01f);
-                    menuBatch.Draw(DrawSunRayB, new Rectangle(0, 0, 1280, 720), null, Color.White, SunRayBRotation, Vector2.Zero, 0, 0.02f);
-                    menuBatch.Draw(DrawSunRayC, new Rectangle(0, 0, 1280, 720), null, Color.White, SunRayCRotation, Vector2.Zero, 0, 0.03f);
-                    menuBatch.Draw(DrawSunRayD, new Rectangle(0, 0, 1280, 720), null, Color.White, SunRayDRotation, Vector2.Zero, 0, 0.03f);
-                    menuBatch.Draw(DrawSunRayE, new Rectangle(0, 0, 1280, 720), null, Color.White, SunRayERotation, Vector2.Zero, 0, 0.03f);
-                    menuBatch.Draw(DrawSunRayF, new Rectangle(0, 0, 1280, 720), null, Color.White, SunRayFRotation, Vector2.Zero, 0, 0.03f);
-                    menuBatch.Draw(DrawSunRayG, new Rectangle(0, 0, 1280, 720), null, Color.White, SunRayGRotation, Vector2.Zero, 0, 0.03f);
-                    menuBatch.Draw(DrawSunRayH, new Rectangle(0, 0, 1280, 720), null, Color.White, SunRayHRotation, Vector2.Zero, 0, 0.03f);
-                    menuBatch.Draw(DrawCloudA, new Rectangle((int)CloudAPosition.X, (int)CloudAPosition.Y, 1280, 720), null, Color.White, 0f, Vector2.Zero, 0, 0.08f);
-                    menuBatch.Draw(DrawCloudB, new Rectangle((int)CloudBPosition.X, (int)CloudBPosition.Y, 1280, 720), null, Color.White, 0f, Vector2.Zero, 0, 0.07f);
-                    menuBatch.Draw(DrawCloudC, new Rectangle((int)CloudCPosition.X, (int)CloudCPosition.Y, 1280, 720), null, Color.White, 0f, Vector2.Zero, 0, 0.06f);
-                    menuBatch.Draw(DrawTitle, new Rectangle(0, 0, 1280, 720), null, Color.White, 0f, Vector2.Zero, 0, 0.17f);
-                    menuBatch.Draw(DrawPlay, new Rectangle(-100, 0, 1280, 720), null, Color.White, 0f, Vector2.Zero, 0, 0.13f);
-                    menuBatch.Draw(DrawLevelSelect, new Rectangle(-100, 0, 1280, 720), null, Color.White, 0f, Vector2.Zero, 0, 0.14f);
-                    menuBatch.Draw(DrawHowToPlay, new Rectangle(-100, 0, 1280, 720), null, Color.White, 0f, Vector2.Zero, 0, 0.15f);
-                    menuBatch.Draw(DrawExit, new Rectangle(-100, 0, 1280, 720), null, Color.White, 0f, Vector2.Zero, 0, 0.16f);
-                    menuBatch.Draw(DrawBuyNow, new Rectangle(0, 0, 1280, 720), null, Color.White, 0f, Vector2.Zero, 0, 0.18f);
+                    menuBatch.Draw(DrawSky, new Rectangle(0, 0, 1280, 720), null, Color.White, 0f, Vector2.Zero, SpriteEffects.None, 0.00f);
+                    menuBatch.Draw(DrawGround, new Rectangle(0, 0, 1280, 720), null, Color.White, 0f, Vector2.Zero, SpriteEffects.None, 0.05f);
+                    menuBatch.Draw(DrawPlayer, new Rectangle(0, 0, 1280, 720), null, Color.White, 0f, Vector2.Zero, SpriteEffects.None, 0.12f);
+                    menuBatch.Draw(DrawSun, new Rectangle(0, 0, 1280, 720), null, Color.White, 0f, Vector2.Zero, SpriteEffects.None, 0.04f);
+                    menuBatch.Draw(DrawSunRayA, new Rectangle(0, 0, 1280, 720), null, Color.White, SunRayARotation, Vector2.Zero, SpriteEffects.None, 0.01f);
+                    menuBatch.Draw(DrawSunRayB, new Rectangle(0, 0, 1280, 720), null, Color.White, SunRayBRotation, Vector2.Zero, SpriteEffects.None, 0.02f);
+                    menuBatch.Draw(DrawSunRayC, new Rectangle(0, 0, 1280, 720), null, Color.White, SunRayCRotation, Vector2.Zero, SpriteEffects.None, 0.03f);
+                    menuBatch.Draw(DrawSunRayD, new Rectangle(0, 0, 1280, 720), null, Color.White, SunRayDRotation, Vector2.Zero, SpriteEffects.None, 0.03f);
+                    menuBatch.Draw(DrawSunRayE, new Rectangle(0, 0, 1280, 720), null, Color.White, SunRayERotation, Vector2.Zero, SpriteEffects.None, 0.03f);
+                    menuBatch.Draw(DrawSunRayF, new Rectangle(0, 0, 1280, 720), null, Color.White, SunRayFRotation, Vector2.Zero, SpriteEffects.None, 0.03f);
+                    menuBatch.Draw(DrawSunRayG, new Rectangle(0, 0, 1280, 720), null, Color.White, SunRayGRotation, Vector2.Zero, SpriteEffects.None, 0.03f);
+                    menuBatch.Draw(DrawSunRayH, new Rectangle(0, 0, 1280, 720), null, Color.White, SunRayHRotation, Vector2.Zero, SpriteEffects.None, 0.03f);
+                    menuBatch.Draw(DrawCloudA, new Rectangle((int)CloudAPosition.X, (int)CloudAPosition.Y, 1280, 720), null, Color.White, 0f, Vector2.Zero, SpriteEffects.None, 0.08f);
+                    menuBatch.Draw(DrawCloudB, new Rectangle((int)CloudBPosition.X, (int)CloudBPosition.Y, 1280, 720), null, Color.White, 0f, Vector2.Zero, SpriteEffects.None, 0.07f);
+                    menuBatch.Draw(DrawCloudC, new Rectangle((int)CloudCPosition.X, (int)CloudCPosition.Y, 1280, 720), null, Color.White, 0f, Vector2.Zero, SpriteEffects.None, 0.06f);
+                    menuBatch.Draw(DrawTitle, new Rectangle(0, 0, 1280, 720), null, Color.White, 0f, Vector2.Zero, SpriteEffects.None, 0.17f);
+                    menuBatch.Draw(DrawPlay, new Rectangle(-100, 0, 1280, 720), null, Color.White, 0f, Vector2.Zero, SpriteEffects.None, 0.13f);
+                    menuBatch.Draw(DrawLevelSelect, new Rectangle(-100, 0, 1280, 720), null, Color.White, 0f, Vector2.Zero, SpriteEffects.None, 0.14f);
+                    menuBatch.Draw(DrawHowToPlay, new Rectangle(-100, 0, 1280, 720), null, Color.White, 0f, Vector2.Zero, SpriteEffects.None, 0.15f);
+                    menuBatch.Draw(DrawExit, new Rectangle(-100, 0, 1280, 720), null, Color.White, 0f, Vector2.Zero, SpriteEffects.None, 0.16f);
+                    menuBatch.Draw(DrawBuyNow, new Rectangle(0, 0, 1280, 720), null, Color.White, 0f, Vector2.Zero, SpriteEffects.None, 0.18f);
                     menuBatch.End();
                 }
             }
